@@ -23,14 +23,12 @@ public class ControleScroll : MonoBehaviour {
 		if(cont<2){
 			cont++;
 		}
-		// Exact float comparison; after 0.2 steps the value may fall just short of 1 and leave the
-		// button shown.
-		if(sc.value == 1){
+		if(sc.value > 0.99f){
 			btnCima.SetActive(false);
 		}else{
 			btnCima.SetActive(true);
 		}
-		if(sc.value == 0){
+		if(sc.value < 0.01f){
 			btnBaixo.SetActive(false);
 		}else{
 			btnBaixo.SetActive(true);
@@ -39,12 +37,12 @@ public class ControleScroll : MonoBehaviour {
 	}
 	public void btnPraCima(){
 		sc.value += 0.2f;
-		if(sc.value == 1){
+		if(sc.value > 0.99f){
 			btnCima.SetActive(false);
 		}else{
 			btnCima.SetActive(true);
 		}
-		if(sc.value == 0){
+		if(sc.value < 0.01f){
 			btnBaixo.SetActive(false);
 		}else{
 			btnBaixo.SetActive(true);

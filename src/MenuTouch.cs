@@ -225,7 +225,6 @@ public class MenuTouch : MonoBehaviour {
 			
 			GUI.DrawTexture(unhaRoxaView, roxo);
 			GUI.DrawTexture(unhaRoxaView, itemSelecionado);
-			// A purple pick on the dress slot sets white.
 			if(GUI.Button(unhaRoxaView, string.Empty)){
 				contador ++;
 				som.PlayOneShot(somEscolha);
@@ -238,7 +237,7 @@ public class MenuTouch : MonoBehaviour {
 					materialUnha.color = new Color(0.5f,0f,0.5f,1f);
 					break;
 				case 3:
-					materialBlusa.color = Color.white;
+					materialBlusa.color = new Color(0.5f,0f,0.5f,1f);
 					break;
 				}
 				
