@@ -53,7 +53,7 @@ namespace UnityEngine {
 
 		// Awake runs when a script is added.
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T { gameObject = this, name = name };
+			T c = new T { gameObject = this };
 			componentes.Add(c);
 			(c as MonoBehaviour)?.Chamar("Awake");
 			return c;
