@@ -70,12 +70,12 @@ public static class Exemplo {
 			buttonRotate girar = new GameObject("BotoesGirar").AddComponent<buttonRotate>();
 			girar.model = raiz.transform;
 			GameObject fundo = new GameObject("Fundo");
-			fundo.AddComponent<Renderer>();
+			Renderer pintura = fundo.AddComponent<Renderer>();
 			fundo.AddComponent<MoverTextura>().velocidade = 0.1f;
 			linha = () => "boca: " + (menu.materialRosto.mainTexture == null ? "-" : menu.materialRosto.mainTexture.name)
 				+ ", blush: " + Cor(menu.materialUnha.color) + ", vestido: " + Cor(menu.materialBlusa.color)
 				+ ", Player: " + GameObject.FindWithTag("Player")?.name + ", giro: " + raiz.transform.localEulerAngles.y.ToString("0.#")
-				+ ", fundo: " + fundo.transform.GetComponent<Renderer>().material.mainTextureOffset.x.ToString("0.###");
+				+ ", fundo: " + pintura.material.mainTextureOffset.x.ToString("0.###");
 			comando = (p, n) => {
 				if(p.Length == 3 && p[0] == "toque" && float.TryParse(p[1], out float x)){
 					// The mouse goes down on one frame and up on the next.
