@@ -112,11 +112,11 @@ public class MenuTouch : MonoBehaviour {
 		contador = 0;
 		
 		// Needs an object tagged Player in the scene, or atual stays null and hair swaps fail.
-		atual = GameObject.FindWithTag("Player").gameObject;
+		atual = GameObject.FindWithTag("Player");
 	}
 	private void Update(){
 		// The start clip plays once, tempoSom seconds after Start.
-		if(ultimo+tempoSom < (Time.time)&& executarSom){
+		if(ultimo+tempoSom < Time.time && executarSom){
 			executarSom = false;
 			som.PlayOneShot(somQueVai);
 		}
@@ -159,10 +159,10 @@ public class MenuTouch : MonoBehaviour {
 			// object and gives the clone the tag and this parent.
 			if(GUI.Button(cabelo1View, string.Empty)){
 				som.PlayOneShot(somEscolha);
-				GameObject clone = (GameObject) Instantiate(model1, atual.gameObject.transform.position, atual.gameObject.transform.rotation);
+				GameObject clone = (GameObject) Instantiate(model1, atual.transform.position, atual.transform.rotation);
 				// Destroy runs at frame end, so the clone is tagged only after the search has
 				// found the old model.
-				Destroy((GameObject.FindGameObjectWithTag("Player")).gameObject);
+				Destroy(GameObject.FindGameObjectWithTag("Player"));
 				clone.tag = "Player";
 				clone.transform.parent = gameObject.transform;
 				atual = clone;
@@ -170,8 +170,8 @@ public class MenuTouch : MonoBehaviour {
 			}
 			if(GUI.Button(cabelo2View, string.Empty)){
 				som.PlayOneShot(somEscolha);
-				GameObject clone = (GameObject) Instantiate(model2, atual.gameObject.transform.position, atual.gameObject.transform.rotation);
-				Destroy((GameObject.FindGameObjectWithTag("Player")).gameObject);
+				GameObject clone = (GameObject) Instantiate(model2, atual.transform.position, atual.transform.rotation);
+				Destroy(GameObject.FindGameObjectWithTag("Player"));
 				clone.tag = "Player";
 				clone.transform.parent = gameObject.transform;
 				atual = clone;
@@ -180,8 +180,8 @@ public class MenuTouch : MonoBehaviour {
 			if(GUI.Button(cabelo3View, string.Empty)){
 				som.PlayOneShot(somEscolha);
 				
-				GameObject clone = (GameObject) Instantiate(model3, atual.gameObject.transform.position, atual.gameObject.transform.rotation);
-				Destroy((GameObject.FindGameObjectWithTag("Player")).gameObject);
+				GameObject clone = (GameObject) Instantiate(model3, atual.transform.position, atual.transform.rotation);
+				Destroy(GameObject.FindGameObjectWithTag("Player"));
 				clone.tag = "Player";
 				clone.transform.parent = gameObject.transform;
 				atual = clone;
@@ -189,8 +189,8 @@ public class MenuTouch : MonoBehaviour {
 			if(GUI.Button(cabelo4View, string.Empty)){
 				som.PlayOneShot(somEscolha);
 				
-				GameObject clone = (GameObject) Instantiate(model4, atual.gameObject.transform.position, atual.gameObject.transform.rotation);
-				Destroy((GameObject.FindGameObjectWithTag("Player")).gameObject);
+				GameObject clone = (GameObject) Instantiate(model4, atual.transform.position, atual.transform.rotation);
+				Destroy(GameObject.FindGameObjectWithTag("Player"));
 				clone.tag = "Player";
 				clone.transform.parent = gameObject.transform;
 				atual = clone;
@@ -198,8 +198,8 @@ public class MenuTouch : MonoBehaviour {
 			if(GUI.Button(cabelo5View, string.Empty)){
 				som.PlayOneShot(somEscolha);
 				
-				GameObject clone = (GameObject) Instantiate(model5, atual.gameObject.transform.position, atual.gameObject.transform.rotation);
-				Destroy((GameObject.FindGameObjectWithTag("Player")).gameObject);
+				GameObject clone = (GameObject) Instantiate(model5, atual.transform.position, atual.transform.rotation);
+				Destroy(GameObject.FindGameObjectWithTag("Player"));
 				clone.tag = "Player";
 				clone.transform.parent = gameObject.transform;
 				atual = clone;

@@ -37,8 +37,6 @@ namespace UnityEngine {
 			Motor.cena.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		public void SetActive(bool ativo){
 			activeSelf = ativo;
 		}
