@@ -29,11 +29,11 @@ public class buttonRotate : MonoBehaviour {
     {
         if (buttonDown)
         {
-            Vector3 moveVector = model.transform.localEulerAngles;
+            Vector3 moveVector = model.localEulerAngles;
             // For example, 0.1 rotations per second turns 36 degrees each second, whatever the
             // frame rate.
             moveVector.y += (rps * 360 * Time.deltaTime);
-            model.transform.localEulerAngles = moveVector;
+            model.localEulerAngles = moveVector;
         }
     }
 

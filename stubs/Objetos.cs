@@ -60,7 +60,6 @@ namespace UnityEngine {
 
 	public class Component : Object {
 		public GameObject gameObject;
-		public Transform transform { get { return gameObject.transform; } }
 
 		public T GetComponent<T>(){
 			return GetComponents<T>().FirstOrDefault();
